@@ -1,0 +1,37 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Letter key for "R". OnMouseDown fires only if this object has a collider.
+/// </summary>
+public class keyR : MonoBehaviour {
+	
+	public Text text1;
+	public Text text2;
+	public Text text3;
+	public Text text4;
+	public Text text5;
+	public Text text6;	
+	public AudioSource tapAudio;			
+	
+	void OnMouseDown(){
+		
+		tapAudio.Play ();
+		
+		// Fills the first exactly empty slot in order. When all six are full, the tap only plays
+		// the click.
+		if (text1.text == string.Empty){
+			text1.text = "R";		
+		} else if (text2.text == string.Empty){
+			text2.text = "R";
+		} else if (text3.text == string.Empty){
+			text3.text = "R";	
+		} else if (text4.text == string.Empty){		
+			text4.text = "R";
+		} else if (text5.text == string.Empty){		
+			text5.text = "R";
+		} else if (text6.text == string.Empty){		
+			text6.text = "R";
+		}
+	}
+}
