@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The engine stand-in is one static world, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The shared builder: it creates and wires objects as a scene would, then the tests drive them with
+/// Host.Frame/Run/Click. A public field is wired to the object of the same name when the test built
+/// one, or else to a new object of that name, so that scripts naming the same field share it.
+/// </summary>
+public abstract class GameTest
+{
+    protected readonly Dictionary<string, GameObject> scene = new Dictionary<string, GameObject>();
+    protected readonly GameObject language;
+
+    protected GameTest()
+    {
+        Host.Reset();
+        language = Obj("Language", "English");
+        Add<languageChange>("Language", new { language });
+        Host.Frame();
+    }
+
+    protected static string Line(int index, string file = "English") =>
+        File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", file + ".txt")).Split('\n')[index];
+
+    /// <summary>A scene object with a sprite and an enabled collider.</summary>
+    protected GameObject Obj(string name, string tag = null, GameObject parent = null, bool active = true)
+    {
+        var go = new GameObject(name);
+        go.AddComponent<BoxCollider2D>();
+        go.AddComponent<SpriteRenderer>();
+        if (tag != null) go.tag = tag;
+        go.transform.SetParent(parent?.transform);
+        go.SetActive(active);
+        return scene[name] = go;
+    }
+
+    /// <summary>Adds a component to the named object (made if new) and wires its fields.</summary>
+    protected T Add<T>(string name, object fields = null, string tag = null, GameObject parent = null, bool active = true) where T : Component, new()
+    {
+        var go = scene.TryGetValue(name, out var found) ? found : Obj(name, tag, parent, active);
+        var c = go.GetComponent<T>() ?? go.AddComponent<T>();
+        return c is MonoBehaviour ? Wire(c, fields) : c;
+    }
+
+    protected T Wire<T>(T script, object fields = null) where T : Component
+    {
+        var given = fields?.GetType().GetProperties().ToDictionary(p => p.Name, p => p.GetValue(fields)) ?? new Dictionary<string, object>();
+        foreach (var f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            if (given.TryGetValue(f.Name, out var v))
+                f.SetValue(script, v is GameObject g && f.FieldType != typeof(GameObject) ? Get(g, f.FieldType) : v);
+            else if (f.GetValue(script) is UnityEngine.Object || f.FieldType.IsValueType || f.FieldType.IsArray || f.FieldType == typeof(string) || f.FieldType == typeof(Material)) { }
+            else if (f.FieldType == typeof(GameObject))
+                f.SetValue(script, scene.GetValueOrDefault(f.Name) ?? Obj(f.Name, active: false));
+            else if (typeof(MonoBehaviour).IsAssignableFrom(f.FieldType))
+                f.SetValue(script, Find(script.gameObject, f.FieldType));
+            else
+                f.SetValue(script, Get(scene.GetValueOrDefault(f.Name) ?? Obj(f.Name), f.FieldType));
+        }
+        return script;
+    }
+
+    static Component Find(GameObject g, Type t) => (Component)typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(t).Invoke(g, null);
+
+    static Component Get(GameObject g, Type t) => Find(g, t) ?? (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(t).Invoke(g, null);
+
+    /// <summary>Taps an object and runs the frame that follows.</summary>
+    protected static void Tap(GameObject go)
+    {
+        Assert.True(Host.Click(go), "tap on " + go.name + " was not delivered");
+        Host.Frame();
+    }
+
+    protected static void Tap(Component c) => Tap(c.gameObject);
+}
