@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Opens the closet padlock zoom with hint line 56 and disables room colliders until a zoom-closing
+/// Opens the closet padlock zoom with its line 91 and disables room colliders until a zoom-closing
 /// script enables them again.
 /// </summary>
 public class closetDoorClicked : MonoBehaviour {
@@ -26,7 +26,7 @@ public class closetDoorClicked : MonoBehaviour {
             textBG.SetActive(true);
             newText.gameObject.SetActive(true);
             string[] linesInFile = languageChange.TextFile.text.Split('\n');
-            newText.text = linesInFile[56];
+            newText.text = linesInFile[91];
 
             tapSound.Play();
             beenClick = 1;

@@ -10,6 +10,7 @@ public class langIndicator : MonoBehaviour {
     public GameObject japanese;
     public GameObject mandarin;
     public GameObject russian;
+    public GameObject spanish;
 
     void Update()
     {
@@ -17,8 +18,6 @@ public class langIndicator : MonoBehaviour {
         {
             GameObject lind = GameObject.Find("Language");
 
-            // There is no Spanish branch, so with that tag this component keeps polling every
-            // frame and never destroys itself.
             if (lind.tag == "English")
             {
                 englishUK.SetActive(true);
@@ -42,6 +41,11 @@ public class langIndicator : MonoBehaviour {
             else if (lind.tag == "Russian")
             {
                 russian.SetActive(true);
+                Object.Destroy(gameObject);
+            }
+            else if (lind.tag == "Spanish")
+            {
+                spanish.SetActive(true);
                 Object.Destroy(gameObject);
             }
         }

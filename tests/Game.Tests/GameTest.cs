@@ -18,15 +18,33 @@ using Xunit;
 public abstract class GameTest
 {
     protected readonly Dictionary<string, GameObject> scene = new Dictionary<string, GameObject>();
-    protected readonly GameObject language;
+    protected GameObject language, textBG, zoomBG;
+    protected Text newText;
+    protected Image[] slots;
 
-    protected GameTest()
+    protected GameTest() => Host.Reset();
+
+    /// <summary>
+    /// The in-game HUD that every room shares: the "Language" object, the message box, the zoom
+    /// background of close-ups and the five inventory slots; then the room's root.
+    /// </summary>
+    protected GameObject Room(string root = "Room1Items")
     {
-        Host.Reset();
         language = Obj("Language", "English");
         Add<languageChange>("Language", new { language });
+        textBG = Obj("textBG", active: false);
+        newText = Add<Text>("newText", active: false);
+        Add<textScript>("messageBox");
+        zoomBG = scene["bg"] = Obj("zoomBG", "zoom bg", active: false);
+        slots = Enumerable.Range(1, 5).Select(i => Add<Image>("slot" + i)).ToArray();
+        foreach (var s in slots) Add<invClicked>(s.gameObject.name, new { slot = s });
+        Add<slot>("inventory");
+        var room = Obj(root);
         Host.Frame();
+        return room;
     }
+
+    protected string[] Inventory => slots.Select(s => s.sprite?.name).ToArray();
 
     protected static string Line(int index, string file = "English") =>
         File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", file + ".txt")).Split('\n')[index];
