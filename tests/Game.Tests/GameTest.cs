@@ -21,6 +21,7 @@ public abstract class GameTest
     protected GameObject language, textBG, zoomBG;
     protected Text newText;
     protected Image[] slots;
+    protected stoolPuzzle combine;
 
     protected GameTest() => Host.Reset();
 
@@ -36,18 +37,62 @@ public abstract class GameTest
         newText = Add<Text>("newText", active: false);
         Add<textScript>("messageBox");
         zoomBG = scene["bg"] = Obj("zoomBG", "zoom bg", active: false);
-        slots = Enumerable.Range(1, 5).Select(i => Add<Image>("slot" + i)).ToArray();
+        slots = Enumerable.Range(1, 5).Select(i => Add<Image>("slot" + i, tag: "not_selected")).ToArray();
         foreach (var s in slots) Add<invClicked>(s.gameObject.name, new { slot = s });
         Add<slot>("inventory");
+        combine = Add<stoolPuzzle>("ui_combine_icon", new
+        {
+            zoomObject = Obj("stool_zoomm", active: false), poleZoom = Obj("pole_zoom", active: false),
+            hoseZoom = Obj("hose_fixed_puzzle_zoom", active: false), zoomMagnetString = Obj("string_and_magnet_zoom", active: false),
+            wirecutterZoom = Obj("wirecutter_zoom", active: false), zoomBGRoom1 = zoomBG, zoomBGBasement = zoomBG, zoomBGStorage = zoomBG, zoomBGCloset = zoomBG,
+        });
         var room = Obj(root);
         Host.Frame();
         return room;
+    }
+
+    /// <summary>Rewires the inventory slots to room objects that the scene gives them.</summary>
+    protected void WireSlots(object fields)
+    {
+        foreach (var s in slots) Wire(s.GetComponent<invClicked>(), fields);
+    }
+
+    /// <summary>Taps an item whose pickup shows its close-up, and waits until it is in the inventory.</summary>
+    protected T Pick<T>(string name, string zoom, GameObject room, string tag = "colroom1") where T : Component, new()
+    {
+        var item = Add<T>(name, new { zoomObject = Obj(zoom, active: false) }, tag, room);
+        Tap(item);
+        Host.Run(1);
+        return item;
+    }
+
+    /// <summary>Taps the slot that holds the item.</summary>
+    protected void Select(string sprite) => Tap(slots.First(s => s.sprite?.name == sprite));
+
+    /// <summary>Cell room: picks up the hammer, the stool and the nails and combines them.</summary>
+    protected void FixStool(GameObject room)
+    {
+        Pick<hammerClicked>("hammer", "hammer_zoom", room);
+        Pick<StoolClicked>("stool", "stool_zoom", room);
+        Pick<nailsClicked>("nails", "nails_zoom", room);
+        foreach (var item in new[] { "hammer_inv", "inventory_stool", "inventory_nails" }) Select(item);
+        Obj("hsnCheck");
+        Tap(combine);
+        Host.Run(1.3f);
     }
 
     protected string[] Inventory => slots.Select(s => s.sprite?.name).ToArray();
 
     protected static string Line(int index, string file = "English") =>
         File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", file + ".txt")).Split('\n')[index];
+
+    /// <summary>The main menu's language object, which relabels the menu from its tag.</summary>
+    protected languageChange Menu()
+    {
+        var labels = Add<languageChange>("LanguageMain", new { language = Obj("LanguageMain", "English") });
+        Host.Frame();
+        return labels;
+    }
 
     /// <summary>A scene object with a sprite and an enabled collider.</summary>
     protected GameObject Obj(string name, string tag = null, GameObject parent = null, bool active = true)
@@ -77,6 +122,8 @@ public abstract class GameTest
             if (given.TryGetValue(f.Name, out var v))
                 f.SetValue(script, v is GameObject g && f.FieldType != typeof(GameObject) ? Get(g, f.FieldType) : v);
             else if (f.GetValue(script) is UnityEngine.Object || f.FieldType.IsValueType || f.FieldType.IsArray || f.FieldType == typeof(string) || f.FieldType == typeof(Material)) { }
+            else if (f.Name.TrimStart('_') == "thisObject")
+                f.SetValue(script, script.gameObject);
             else if (f.FieldType == typeof(GameObject))
                 f.SetValue(script, scene.GetValueOrDefault(f.Name) ?? Obj(f.Name, active: false));
             else if (typeof(MonoBehaviour).IsAssignableFrom(f.FieldType))
