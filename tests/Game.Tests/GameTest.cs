@@ -38,7 +38,16 @@ public abstract class GameTest
         Add<textScript>("messageBox");
         zoomBG = scene["bg"] = Obj("zoomBG", "zoom bg", active: false);
         slots = Enumerable.Range(1, 5).Select(i => Add<Image>("slot" + i, tag: "not_selected")).ToArray();
-        foreach (var s in slots) Add<invClicked>(s.gameObject.name, new { slot = s });
+        var none = new GameObject("none");
+        none.SetActive(false);
+        foreach (var s in slots)
+        {
+            Add<invClicked>(s.gameObject.name, new
+            {
+                slot = s, dummyControlDoorClosed = none, realControlDoorClosed = none, doorKey = none, doorKeyDummy = none,
+                drawerBG = none, knife = none, tape = none, petrol = none, petrolDummy = none,
+            });
+        }
         Add<slot>("inventory");
         combine = Add<stoolPuzzle>("ui_combine_icon", new
         {
