@@ -114,10 +114,8 @@ public class BasementTests : GameTest
         Assert.True(scene["zoom_bg_drawer"].activeSelf && scene["drawer_zoom"].activeSelf && scene["knife"].activeSelf && scene["tape"].activeSelf);
         Assert.False(wall.GetComponent<BoxCollider2D>().enabled || scene["generator"].GetComponent<PolygonCollider2D>().enabled);
 
-        Tap(scene["knife"]);
-        Assert.Equal(Line(53), newText.text);
-        Tap(scene["tape"]);
-        Assert.Equal(Line(52), newText.text);
+        Says(scene["knife"], 53);
+        Says(scene["tape"], 52);
         Assert.Equal(new[] { "inventory_utility_knife", "inventory_masking_tape", null, null, null }, Inventory);
         Assert.False(scene["knife"] || scene["tape"]);
         Assert.Equal("Untagged", scene["drawer_open"].tag);
@@ -131,12 +129,10 @@ public class BasementTests : GameTest
     public void B2_the_circuit_breaker_is_taken_and_fitted_into_the_breaker_box()
     {
         var box = scene["breaker_open_incomplete"];
-        Tap(box);
-        Assert.Equal(Line(43), newText.text);
+        Says(box, 43);
         Assert.True(scene["breaker_zoom"].activeSelf);
         Host.Run(3);
-        Tap(box);
-        Assert.Equal(Line(44), newText.text);
+        Says(box, 44);
         Host.Run(3);
 
         Pick<circuitBreakerClicked>("circuit_breaker", "circuit_breaker_zoom", room, "collider");
@@ -148,8 +144,7 @@ public class BasementTests : GameTest
         Host.Run(2.2f);
         Assert.False(box);
         Assert.NotNull(GameObject.FindWithTag("breaker_fixed"));
-        Tap(scene["breaker_open_fixed"]);
-        Assert.Equal(Line(45), newText.text);
+        Says(scene["breaker_open_fixed"], 45);
     }
 
     [Fact]
@@ -174,10 +169,7 @@ public class BasementTests : GameTest
     public void B4_the_pole_knocks_the_petrol_down_and_it_is_taken()
     {
         var petrol = scene["petrol"];
-        Tap(petrol);
-        Assert.Equal(Line(39), newText.text);
-        Tap(petrol);
-        Assert.Equal(Line(40), newText.text);
+        Says(petrol, 39, 40);
 
         MakePoleAndHose();
         Select("inventory_pole");
@@ -186,8 +178,7 @@ public class BasementTests : GameTest
         Assert.True(scene["petrol_dummy"].GetComponent<Animator>().enabled);
         Host.Run(4.3f);
         Assert.False(petrol || scene["petrol_dummy"]);
-        Tap(scene["petrol_on_the_floor"]);
-        Assert.Equal(Line(50), newText.text);
+        Says(scene["petrol_on_the_floor"], 50);
         Host.Run(1);
         Assert.Equal(new[] { "inventory_hose_trimmed", "inventory_petrol", null, null, null }, Inventory);
     }
@@ -196,12 +187,8 @@ public class BasementTests : GameTest
     public void B5_the_generator_gets_a_new_hose_and_petrol_and_starts()
     {
         var generator = scene["generator"];
-        Tap(generator);
-        Assert.Equal(Line(35), newText.text);
-        Tap(generator);
-        Assert.Equal(Line(36), newText.text);
-        Tap(scene["generator_broken_hose"]);
-        Assert.Equal(Line(46), newText.text);
+        Says(generator, 35, 36);
+        Says(scene["generator_broken_hose"], 46);
         Host.Run(3);
 
         MakePoleAndHose();
@@ -229,14 +216,12 @@ public class BasementTests : GameTest
     public void B6_the_elevator_clue_shows_its_close_up_for_three_seconds()
     {
         var clue = Add<elevatorClueClicked>("elevator_clue", new { zoomObject = Obj("elevator_clue_zoom", active: false) }, "collider", room);
-        Tap(clue);
-        Assert.Equal(Line(33), newText.text);
+        Says(clue, 33);
         Assert.True(clue.zoomObject.activeSelf && zoomBG.activeSelf);
         Assert.False(clue.GetComponent<BoxCollider2D>().enabled);
         Host.Run(3);
         Assert.False(clue.zoomObject.activeSelf || zoomBG.activeSelf);
-        Tap(clue);
-        Assert.Equal(Line(34), newText.text);
+        Says(clue, 34);
     }
 
     [Fact]
@@ -244,11 +229,9 @@ public class BasementTests : GameTest
     {
         Add<adManager>("adManager");
         var button = scene["elevator_switch"];
-        Tap(button);
-        Assert.Equal(Line(41), newText.text);
+        Says(button, 41);
         StartGenerator();
-        Tap(button);
-        Assert.Equal(Line(42), newText.text);
+        Says(button, 42);
         Assert.Equal("elevatorClose", scene["basement_elevator"].tag);
 
         FitBreaker();
@@ -302,8 +285,7 @@ public class BasementTests : GameTest
         Tap(down);
         Assert.Equal("ElevatorBasement", car.tag);
         Assert.True(down.downButton.activeSelf);
-        Tap(down);
-        Assert.Equal(Line(129), newText.text);
+        Says(down, 129);
         Host.Run(9);
         Assert.True(toBasement.activeSelf);
         Assert.False(down.downButton.activeSelf);

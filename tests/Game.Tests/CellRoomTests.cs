@@ -62,15 +62,7 @@ public class CellRoomTests : GameTest
     [Fact]
     public void C1_look_at_objects_show_their_remarks_in_turn()
     {
-        void Look<T>(string name, params int[] lines) where T : Component, new()
-        {
-            var thing = Add<T>(name, tag: "colroom1", parent: room);
-            foreach (var l in lines)
-            {
-                Tap(thing);
-                Assert.Equal(Line(l), newText.text);
-            }
-        }
+        void Look<T>(string name, params int[] lines) where T : Component, new() => Says(Add<T>(name, tag: "colroom1", parent: room), lines);
         Look<toiletBowlClicked>("toilet_bowl", 3, 4, 3);
         Look<toiletTankClicked>("toilet_tank", 7, 8, 7);
         Look<toiletLeverClicked>("toilet_lever", 8, 7);
@@ -79,15 +71,12 @@ public class CellRoomTests : GameTest
         Look<concretewallClicked>("concrete_wall", 29, 29);
 
         var carvings = Add<wallCarvingsClicked>("wall_carvings", new { zoomObject = Obj("carvings_clue", active: false) }, "colroom1", room);
-        Tap(carvings);
-        Assert.Equal(Line(5), newText.text);
+        Says(carvings, 5);
         Assert.True(zoomBG.activeSelf && carvings.zoomObject.activeSelf);
-        Tap(Add<toiletBowlClicked>("toilet_seat", parent: room));
-        Assert.Equal(Line(5), newText.text);
+        Says(Add<toiletBowlClicked>("toilet_seat", parent: room), 5);
         Host.Run(3);
         Assert.False(zoomBG.activeSelf || carvings.zoomObject.activeSelf);
-        Tap(carvings);
-        Assert.Equal(Line(6), newText.text);
+        Says(carvings, 6);
     }
 
     [Fact]
@@ -105,8 +94,7 @@ public class CellRoomTests : GameTest
         Assert.All(items, i => Assert.False(i));
 
         var second = Add<StoolClicked>("stool2", new { zoomObject = Obj("stool_zoom", active: false) }, "colroom1", room);
-        Tap(second);
-        Assert.Equal(Line(1), newText.text);
+        Says(second, 1);
         Host.Click(second.gameObject);
         Host.Run(1);
         Assert.Equal("inventory_stool", Inventory[4]);
@@ -132,8 +120,7 @@ public class CellRoomTests : GameTest
         Assert.False(pipe || pipe._animation);
 
         var key = Add<cellRoomPipeKey>("lavatory_door_key", new { zoomObject = Obj("lavatory_door_key_zoom", active: false) }, "colroom1", detached);
-        Tap(key);
-        Assert.Equal(Line(18), newText.text);
+        Says(key, 18);
         Assert.False(key.toiletTank.activeSelf || key.toiletLever.activeSelf);
         Host.Run(1);
         Assert.Equal("lava_door_key", Inventory[0]);
@@ -145,10 +132,7 @@ public class CellRoomTests : GameTest
         Pick<cellRoomPipeKey>("lavatory_door_key", "lavatory_door_key_zoom", room);
         var door = Add<lavaDoorClicked>("cell_lavatory_door_closed", tag: "colroom1", parent: room);
         var open = Add<lavaDoorPuzzle>(door.gameObject.name, new { lavaDoorClosed = door.gameObject, lavaDoorOpen = Obj("cell_room_lavatory_door_opened", parent: room, active: false) });
-        Tap(door);
-        Assert.Equal(Line(21), newText.text);
-        Tap(door);
-        Assert.Equal(Line(22), newText.text);
+        Says(door, 21, 22);
 
         Select("lava_door_key");
         Tap(door);
@@ -162,10 +146,7 @@ public class CellRoomTests : GameTest
     {
         Doors();
         var key = scene["door_control_key"];
-        Tap(key);
-        Assert.Equal(Line(14), newText.text);
-        Tap(key);
-        Assert.Equal(Line(15), newText.text);
+        Says(key, 14, 15);
 
         FixStool(room);
         Select("inventory_stool_fixed");
@@ -175,8 +156,7 @@ public class CellRoomTests : GameTest
         Assert.True(scene["stool_fixed"].activeSelf);
         Assert.Equal(new string[5], Inventory);
 
-        Tap(key);
-        Assert.Equal(Line(16), newText.text);
+        Says(key, 16);
         Host.Run(1);
         Assert.Equal("inventory_door_control_key", Inventory[0]);
         Assert.False(key || scene["stool_fixed"]);
@@ -187,10 +167,7 @@ public class CellRoomTests : GameTest
     {
         Doors();
         var dummy = scene["cell_room_door_control_door_closed_dummy"];
-        Tap(dummy);
-        Assert.Equal(Line(19), newText.text);
-        Tap(dummy);
-        Assert.Equal(Line(20), newText.text);
+        Says(dummy, 19, 20);
 
         TakeControlKey();
         Select("inventory_door_control_key");
@@ -207,8 +184,7 @@ public class CellRoomTests : GameTest
     {
         Doors();
         var door = scene["cell_room_door"];
-        Tap(door);
-        Assert.Equal(Line(27), newText.text);
+        Says(door, 27);
         OpenControlDoor();
 
         Tap(scene["control_box"]);

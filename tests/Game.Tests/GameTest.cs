@@ -155,4 +155,16 @@ public abstract class GameTest
     }
 
     protected static void Tap(Component c) => Tap(c.gameObject);
+
+    /// <summary>Taps the object once for each line, and checks that the message box shows that line.</summary>
+    protected void Says(GameObject thing, params int[] lines)
+    {
+        foreach (var line in lines)
+        {
+            Tap(thing);
+            Assert.Equal(Line(line), newText.text);
+        }
+    }
+
+    protected void Says(Component thing, params int[] lines) => Says(thing.gameObject, lines);
 }

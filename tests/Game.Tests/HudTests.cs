@@ -80,8 +80,7 @@ public class HudTests : GameTest
         Assert.True(textBG.activeSelf && newText.gameObject.activeSelf);
         Assert.Equal(Line(29), newText.text);
         Host.Run(2);
-        Tap(Add<windowClicked>("window", tag: "colroom1", parent: room));
-        Assert.Equal(Line(12), newText.text);
+        Says(Add<windowClicked>("window", tag: "colroom1", parent: room), 12);
         Host.Run(2.7f);
         Assert.True(textBG.activeSelf);
         Host.Run(0.4f);
@@ -120,8 +119,7 @@ public class HudTests : GameTest
 
         Tap(slots[0]);
         Tap(slots[1]);
-        Tap(combine);
-        Assert.Equal(Line(55), newText.text);
+        Says(combine, 55);
         Assert.Equal(new[] { "inventory_wrench_selected", "inventory_stool_fixed_selected", null, null, null }, Inventory);
 
         var glow = Add<glow2Timer>("combineGlow");

@@ -223,38 +223,30 @@ public class UpperFloorTests : GameTest
     public void S2_the_calendar_boxes_and_wall_clue_show_their_lines_and_the_trolley_reveals_two()
     {
         var calendar = scene["calendar"];
-        Tap(calendar);
-        Assert.Equal(Line(56), newText.text);
+        Says(calendar, 56);
         Assert.True(scene["calendar_clue"].activeSelf && zoomBG.activeSelf);
         Assert.False(calendar.GetComponent<BoxCollider2D>().enabled);
         Host.Run(3);
         Assert.False(scene["calendar_clue"].activeSelf || zoomBG.activeSelf);
-        Tap(calendar);
-        Assert.Equal(Line(57), newText.text);
+        Says(calendar, 57);
         Host.Run(3);
-        Tap(scene["boxes"]);
-        Assert.Equal(Line(63), newText.text);
+        Says(scene["boxes"], 63);
 
         Tap(scene["trolley"]);
         Assert.True(scene["magnet"].activeSelf && scene["wall_clue"].activeSelf);
         Assert.True(scene["trolley"].GetComponent<Animator>().enabled);
         Host.Run(2);
-        Tap(scene["wall_clue"]);
-        Assert.Equal(Line(58), newText.text);
+        Says(scene["wall_clue"], 58);
         Assert.True(scene["wall_clue_zoom"].activeSelf);
         Host.Run(3);
-        Tap(scene["wall_clue"]);
-        Assert.Equal(Line(59), newText.text);
+        Says(scene["wall_clue"], 59);
     }
 
     [Fact]
     public void S3_the_cabinet_switches_open_it_and_string_and_magnet_are_combined()
     {
         var cabinet = scene["cabinet_door_closed"];
-        Tap(cabinet);
-        Assert.Equal(Line(61), newText.text);
-        Tap(cabinet);
-        Assert.Equal(Line(62), newText.text);
+        Says(cabinet, 61, 62);
 
         Tap(scene["cabinet_lock"]);
         Assert.True(scene["cabinet_puzzle_zoom"].activeSelf && zoomBG.activeSelf);
@@ -271,19 +263,16 @@ public class UpperFloorTests : GameTest
         Host.Run(1);
         Assert.False(cabinet || zoomBG.activeSelf || scene["cabinet_puzzle_zoom"]);
 
-        Tap(scene["string"]);
-        Assert.Equal(Line(71), newText.text);
+        Says(scene["string"], 71);
         Host.Run(1);
         Tap(scene["trolley"]);
         Host.Run(2);
-        Tap(scene["magnet"]);
-        Assert.Equal(Line(60), newText.text);
+        Says(scene["magnet"], 60);
         Host.Run(1);
         Assert.Equal(new[] { "inventory_string", "inventory_magnet", null, null, null }, Inventory);
         Select("inventory_string");
         Select("inventory_magnet");
-        Tap(combine);
-        Assert.Equal(Line(67), newText.text);
+        Says(combine, 67);
         Host.Run(1);
         Assert.Equal(new[] { "inventory_string_and_magnet", null, null, null, null }, Inventory);
     }
@@ -293,12 +282,8 @@ public class UpperFloorTests : GameTest
     {
         var key = scene["storage_room_key"];
         var gate = scene["storage_room_door"];
-        Tap(key);
-        Assert.Equal(Line(68), newText.text);
-        Tap(key);
-        Assert.Equal(Line(69), newText.text);
-        Tap(gate);
-        Assert.Equal(Line(65), newText.text);
+        Says(key, 68, 69);
+        Says(gate, 65);
 
         SolveCabinet();
         Tap(scene["string"]);
@@ -312,8 +297,7 @@ public class UpperFloorTests : GameTest
         Tap(combine);
         Host.Run(1);
         Select("inventory_string_and_magnet");
-        Tap(key);
-        Assert.Equal(Line(70), newText.text);
+        Says(key, 70);
         Host.Run(1);
         Assert.Equal(new[] { "inventory_storage_key", null, null, null, null }, Inventory);
         Assert.False(key);
@@ -335,10 +319,7 @@ public class UpperFloorTests : GameTest
     {
         Go(common);
         var safe = scene["safe_close"];
-        Tap(safe);
-        Assert.Equal(Line(74), newText.text);
-        Tap(safe);
-        Assert.Equal(Line(75), newText.text);
+        Says(safe, 74, 75);
 
         TakeDeskItem("paperclip");
         Go(common);
@@ -365,8 +346,7 @@ public class UpperFloorTests : GameTest
 
         Press("safe_open", "usb");
         Assert.Equal(Line(78), newText.text);
-        Tap(scene["bulb"]);
-        Assert.Equal(Line(79), newText.text);
+        Says(scene["bulb"], 79);
         Assert.Equal(new[] { "inv_usb", "inv_bulb", null, null, null }, Inventory);
         Tap(zoomBG);
         Assert.False(scene["safe_zm"].activeSelf || zoomBG.activeSelf);
@@ -378,10 +358,7 @@ public class UpperFloorTests : GameTest
     {
         Go(common);
         var wayUp = scene["way_up"];
-        Tap(wayUp);
-        Assert.Equal(Line(72), newText.text);
-        Tap(wayUp);
-        Assert.Equal(Line(73), newText.text);
+        Says(wayUp, 72, 73);
 
         TakeLadder();
         Go(common);
@@ -430,12 +407,9 @@ public class UpperFloorTests : GameTest
     {
         Go(comp);
         var computer = scene["computer"];
-        Tap(computer);
-        Assert.Equal(Line(80), newText.text);
-        Tap(scene["m_clue"]);
-        Assert.Equal(Line(86), newText.text);
-        Tap(scene["eight_clue"]);
-        Assert.Equal(Line(76), newText.text);
+        Says(computer, 80);
+        Says(scene["m_clue"], 86);
+        Says(scene["eight_clue"], 76);
 
         OpenSafe();
         Press("safe_open", "usb", "zoomBG");
@@ -448,8 +422,7 @@ public class UpperFloorTests : GameTest
         string Typed() => string.Concat(Enumerable.Range(1, 6).Select(i => scene["text" + i].GetComponent<Text>().text));
         Press("key6", "key8", "key2", "keyM", "keyB", "keyA", "key9");
         Assert.Equal("682MBA", Typed());
-        Tap(scene["enter"]);
-        Assert.Equal(Line(93), newText.text);
+        Says(scene["enter"], 93);
         Tap(scene["keyboard_exit"]);
         Assert.False(scene["keyboard"].activeSelf || textBG.activeSelf);
 
@@ -470,18 +443,13 @@ public class UpperFloorTests : GameTest
     {
         Go(comp);
         var lamp = scene["desk_lamp"];
-        Tap(lamp);
-        Assert.Equal(Line(82), newText.text);
-        Tap(scene["bulletin"]);
-        Assert.Equal(Line(84), newText.text);
-        Tap(scene["bulletin"]);
-        Assert.Equal(Line(85), newText.text);
+        Says(lamp, 82);
+        Says(scene["bulletin"], 84, 85);
 
         Press("desk", "screws");
         Assert.True(scene["desk_zm"].activeSelf && scene["paperclip"].activeSelf);
         Assert.Equal(Line(88), newText.text);
-        Tap(scene["paperclip"]);
-        Assert.Equal(Line(89), newText.text);
+        Says(scene["paperclip"], 89);
         Assert.Equal(new[] { "inv_screws", "inv_clip", null, null, null }, Inventory);
         Assert.False(scene["desk_screws"] || scene["desk_paperclip"]);
         Tap(zoomBG);
@@ -512,16 +480,14 @@ public class UpperFloorTests : GameTest
     public void P3_the_closet_padlock_opens_with_the_right_seven_buttons()
     {
         Go(comp);
-        Tap(scene["dr_smallstorage_close"]);
-        Assert.Equal(Line(91), newText.text);
+        Says(scene["dr_smallstorage_close"], 91);
         Assert.True(scene["closet_pzle_hasp"].activeSelf);
         Press("button1", "button3", "button3");
         Assert.True(scene["sprite1"].activeSelf);
         Assert.Equal(new[] { "clicked", "unclicked" }, new[] { scene["button1"].tag, scene["button3"].tag });
         Press("button2", "button5", "button7", "button8", "button10");
         Assert.True(scene["dr_smallstorage_close"]);
-        Tap(scene["button12"]);
-        Assert.Equal(Line(92), newText.text);
+        Says(scene["button12"], 92);
         Assert.Equal("padlockAnim", scene["padlock"].GetComponent<Animator>().state);
         Host.Run(0.5f);
         Assert.False(scene["dr_smallstorage_close"]);
@@ -546,14 +512,9 @@ public class UpperFloorTests : GameTest
     {
         Go(closet);
         var ties = scene["cable_tie_01"];
-        Tap(ties);
-        Assert.Equal(Line(95), newText.text);
-        Tap(ties);
-        Assert.Equal(Line(96), newText.text);
-        Tap(scene["ladder_closet"]);
-        Assert.Equal(Line(97), newText.text);
-        Tap(scene["wc02"]);
-        Assert.Equal(Line(94), newText.text);
+        Says(ties, 95, 96);
+        Says(scene["ladder_closet"], 97);
+        Says(scene["wc02"], 94);
         Host.Run(1);
 
         TakeDeskItem("screws");
@@ -568,8 +529,7 @@ public class UpperFloorTests : GameTest
         Assert.Equal(new string[5], Inventory);
         Host.Run(5.3f);
         Assert.False(ties || scene["cable_tie_02"]);
-        Tap(scene["ladder_closet"]);
-        Assert.Equal(Line(99), newText.text);
+        Says(scene["ladder_closet"], 99);
         Host.Run(1);
         Assert.Equal("inv_ladder", Inventory[0]);
         Assert.False(scene["ladder_closet"]);
