@@ -88,7 +88,7 @@ static class Program
         (init.english, init.french, init.japanese, init.mandarin, init.russian, init.spanish, init.scriptLanguage, init.language) =
             (f[0], f[1], f[2], f[3], f[4], f[5], init, language);
 
-        var slots = Enumerable.Range(1, 5).Select(i => Obj("slot" + i, tappable: true).AddComponent<Image>()).ToArray();
+        var slots = Enumerable.Range(1, 5).Select(i => Obj("slot" + i, tag: "not_selected", tappable: true).AddComponent<Image>()).ToArray();
         var drawer = Obj("drawerBG", active: false);
         foreach (var s in slots)
         {
