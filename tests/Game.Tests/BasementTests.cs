@@ -15,7 +15,7 @@ public class BasementTests : GameTest
         Add<generatorAudio>("generatorOnAudio", new { basement = room }, active: false);
         Add<ps_smoke>("smoke", active: false);
         var generator = Obj("generator", "generator", room);
-        Destroy(generator.GetComponent<BoxCollider2D>());
+        Object.Destroy(generator.GetComponent<BoxCollider2D>());
         generator.AddComponent<PolygonCollider2D>();
         Add<generatorClicked>("generator");
         Add<generatorBrokenHoseClicked>("generator_broken_hose", new { zoomObject = Obj("broken_hose_zoom", active: false), hoseAnim = Obj("hoseAnim", active: false) }, "generator_broken_hose", room);
@@ -45,8 +45,6 @@ public class BasementTests : GameTest
         Add<elevatorSwitchScript>("elevator_switch", new { inviElevatorDoor = entry.gameObject }, "collider", room);
         Host.Frame();
     }
-
-    static void Destroy(Object o) => Object.Destroy(o);
 
     void TakeDrawerItems()
     {
