@@ -51,8 +51,10 @@ public class bgdrawerClicked : MonoBehaviour
         {
             t.GetComponent<BoxCollider2D>().enabled = true;
         }
-        GameObject.Find("generator").GetComponent<PolygonCollider2D>().enabled = true;
-        GameObject.Find("generator_broken_hose").GetComponent<BoxCollider2D>().enabled = true;
+        if (GameObject.Find("generator"))
+            GameObject.Find("generator").GetComponent<PolygonCollider2D>().enabled = true;
+        if (GameObject.Find("generator_broken_hose"))
+            GameObject.Find("generator_broken_hose").GetComponent<BoxCollider2D>().enabled = true;
     }
 
     public void destroyTape()

@@ -60,8 +60,10 @@ public class circuitBreakerClicked : MonoBehaviour
             {
                 item.GetComponent<BoxCollider2D>().enabled = false;
             }
-            GameObject.Find("generator").GetComponent<PolygonCollider2D>().enabled = false;
-            GameObject.Find("generator_broken_hose").GetComponent<BoxCollider2D>().enabled = false;
+            if (GameObject.Find("generator"))
+                GameObject.Find("generator").GetComponent<PolygonCollider2D>().enabled = false;
+            if (GameObject.Find("generator_broken_hose"))
+                GameObject.Find("generator_broken_hose").GetComponent<BoxCollider2D>().enabled = false;
 
 
             StartCoroutine(task());
@@ -117,7 +119,9 @@ public class circuitBreakerClicked : MonoBehaviour
         {
             item.GetComponent<BoxCollider2D>().enabled = true;
         }
-        GameObject.Find("generator").GetComponent<PolygonCollider2D>().enabled = true;
-        GameObject.Find("generator_broken_hose").GetComponent<BoxCollider2D>().enabled = true;
+        if (GameObject.Find("generator"))
+            GameObject.Find("generator").GetComponent<PolygonCollider2D>().enabled = true;
+        if (GameObject.Find("generator_broken_hose"))
+            GameObject.Find("generator_broken_hose").GetComponent<BoxCollider2D>().enabled = true;
     }
 }

@@ -23,11 +23,11 @@ public class controlDoorPuzzle : MonoBehaviour {
     private void OnMouseDown()
     {
         counting();
-        // The count covers every "not_selected" object in the scene, not just these slots.
-        if (count == 4)
+        // The count covers every "not_selected" object in the scene, not just these slots, so the
+        // selected item must also be the control key.
+        if (count == 4 && GameObject.FindGameObjectWithTag("inventory_door_control_key_selected"))
         {
             openDoorAudio.Play();
-            // Throws if four slots are unselected but none of them is the control key.
             keyObject = GameObject.FindGameObjectWithTag("inventory_door_control_key_selected");
             keyImage = keyObject.GetComponent<Image>();
             // Clearing the sprite and setting alpha to 0 frees the slot; first-empty-slot checks

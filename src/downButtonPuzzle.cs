@@ -66,7 +66,11 @@ public class downButtonPuzzle : MonoBehaviour {
                 downButton.SetActive(true);
                 StartCoroutine(elevatorQuickOpening());
             }
-            
+            else
+            {
+                // No ride started, so the next press is accepted again.
+                beenclicked = 0;
+            }
         }
         else if (GameObject.Find("dummy"))
         {

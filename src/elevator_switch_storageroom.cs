@@ -21,12 +21,12 @@ public class elevator_switch_storageroom : MonoBehaviour {
 	/// then both close 1.5 s apart. That is 8.5 s in total.
 	/// </summary>
 	IEnumerator elevatorOpen(){
+		// The switch collider stays off until the doors have fully closed again.
+		_swtich.enabled = false;
 		lightOn.SetActive (true);
 		tapAudio.Play ();
 		yield return new WaitForSeconds (1);
 		elevatorClose.Play ();
-		// The switch collider stays off until the doors have fully closed again.
-		_swtich.enabled = false;
 		elevatorDoorlower.Play ("StorageElevatorBOpen");
 		yield return new WaitForSeconds (1.5f);
 		elevatorClose.Play ();

@@ -533,10 +533,9 @@ public class hintScript : MonoBehaviour
                     }
                     
                     _animator.Play("cell_room_door_control_door_closed_dummy");
-                    // If no slot holds the door control key, doorKeyInventory is null on the first
-                    // time through and this line throws. By then the target and button colliders
-                    // are already disabled.
-                    doorKeyInventory.GetComponent<BoxCollider2D>().enabled = false;
+                    // If no slot holds the door control key, only the door is highlighted.
+                    if (doorKeyInventory != null)
+                        doorKeyInventory.GetComponent<BoxCollider2D>().enabled = false;
                     StartCoroutine(inventoryToObject());
                 }
                             
@@ -1365,7 +1364,8 @@ public class hintScript : MonoBehaviour
         yield return new WaitForSeconds(1f);
         
         
-        doorKeyInventory.material = newMat;
+        if (doorKeyInventory != null)
+            doorKeyInventory.material = newMat;
         
         yield return new WaitForSeconds(1f);
         
@@ -1375,10 +1375,12 @@ public class hintScript : MonoBehaviour
         yield return new WaitForSeconds(3f);
         
         GameObject.Find(newString).GetComponent<BoxCollider2D>().enabled = true;
-        doorKeyInventory.GetComponent<BoxCollider2D>().enabled = true;
+        if (doorKeyInventory != null)
+            doorKeyInventory.GetComponent<BoxCollider2D>().enabled = true;
         
         _animator.gameObject.SetActive(false);
-        doorKeyInventory.material = oldMat;
+        if (doorKeyInventory != null)
+            doorKeyInventory.material = oldMat;
 
         newMat = oldMat;
 

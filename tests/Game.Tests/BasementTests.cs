@@ -258,7 +258,7 @@ public class BasementTests : GameTest
         }
         Order("black", "blue", "green", "red");
         var door = Obj("elevator_door", "elevatorLocked", elevator);
-        var toBasement = Obj("inviDoorBasement", parent: elevator);
+        var toBasement = Obj("inviDoorBasement", parent: elevator, active: false);
         scene["inviDoorstorage"] = Obj("inviDoorStorage", parent: elevator, active: false);
         Add<elevatorBGscript>("elevator_bg", new { elevatorDoor = door, elevatorLedOn = Obj("elevfixed_led", parent: elevator, active: false) }, parent: elevator);
         var closer = Obj("closeDoorinvi", parent: elevator);
@@ -268,6 +268,8 @@ public class BasementTests : GameTest
         var down = Add<downButtonPuzzle>("down_button", new { elevator = car, downButton = Obj("down_button_on", parent: elevator, active: false) }, parent: elevator);
         Host.Frame();
         Assert.Equal("elevatorLocked", door.tag);
+        Tap(down); // wires still wrong, no way out open: no ride, and later presses still count
+        Assert.False(down.downButton.activeSelf);
 
         Order("black", "blue", "red", "green");
         Host.Frame();

@@ -239,7 +239,7 @@ public class MenuTests : GameTest
         Assert.Equal("android.content.Intent.ACTION_SEND", Call("setAction").args[0]);
         Assert.Equal(new object[] { "android.content.Intent.EXTRA_TEXT", "I love this game!" }, calls.Last(c => c.method == "putExtra").args);
         Assert.Equal("file://" + shot, Call("parse").args[0]);
-        Assert.Equal("image/jpeg", Call("setType").args[0]);
+        Assert.Equal("image/png", Call("setType").args[0]);
         Assert.Equal(new object[] { intent, "Share" }, Call("createChooser").args);
         Assert.Equal("android.content.Intent.createChooser", ((AndroidJavaObject)Call("startActivity").args[0]).className);
 
