@@ -29,10 +29,10 @@ public class elevatorBGscript : MonoBehaviour {
                 // changed.
                 elevatorDoor.gameObject.tag = "elevatorUnLocked";
 
-                ((SpriteRenderer)one).GetComponent<BoxCollider2D>().enabled = false;
-                ((SpriteRenderer)two).GetComponent<BoxCollider2D>().enabled = false;
-                ((SpriteRenderer)three).GetComponent<BoxCollider2D>().enabled = false;
-                ((SpriteRenderer)four).GetComponent<BoxCollider2D>().enabled = false;
+                one.GetComponent<BoxCollider2D>().enabled = false;
+                two.GetComponent<BoxCollider2D>().enabled = false;
+                three.GetComponent<BoxCollider2D>().enabled = false;
+                four.GetComponent<BoxCollider2D>().enabled = false;
                 check = true;
                 elevatorLedOn.SetActive(true);
                 puzzleSolvedAudio.Play();
