@@ -12,8 +12,8 @@ public class clues : MonoBehaviour
     {
         tapAudio.Play();
         string[] data = languageChange.TextFile.text.Split(new char[] { '\n' });
-        head.text = data[134].ToString();
-        desc.text = data[135].ToString();
+        head.text = data[134];
+        desc.text = data[135];
         // Only active objects tagged tutorial are found, so inactive ones are left as they are.
         GameObject[] x = GameObject.FindGameObjectsWithTag("tutorial");
         foreach (GameObject thisObject in x)

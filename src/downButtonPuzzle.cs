@@ -78,7 +78,7 @@ public class downButtonPuzzle : MonoBehaviour {
             textBG.SetActive(true);
             newText.gameObject.SetActive(true);
             // Index 129 needs the localized text file to hold at least 130 lines.
-            var txtLines = languageChange.TextFile.text.Split("\n"[0]);
+            var txtLines = languageChange.TextFile.text.Split('\n');
             newText.text = txtLines[129];
             count = 0;
         }

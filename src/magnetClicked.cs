@@ -37,7 +37,7 @@ public class magnetClicked : MonoBehaviour
             string[] data = languageChange.TextFile.text.Split(new char[] { '\n' });
             // The index is a zero-based line of the language file, so reordering that file changes
             // the text shown.
-            newText.text = data[60].ToString();
+            newText.text = data[60];
             // Alpha 0 hides the scene magnet at once; the object itself is destroyed after the
             // one-second delay.
             thisObject.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);

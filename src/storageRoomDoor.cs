@@ -45,7 +45,7 @@ public class storageRoomDoor : MonoBehaviour
                 if (changeString == 0)
                 {
                     string[] data = languageChange.TextFile.text.Split(new char[] { '\n' });
-                    newText.text = data[65].ToString();
+                    newText.text = data[65];
                     newText.gameObject.SetActive(true);
                     textBG.SetActive(true);
                     changeString = 1;
@@ -53,7 +53,7 @@ public class storageRoomDoor : MonoBehaviour
                 else
                 {
                     string[] data = languageChange.TextFile.text.Split(new char[] { '\n' });
-                    newText.text = data[66].ToString();
+                    newText.text = data[66];
                     newText.gameObject.SetActive(true);
                     textBG.SetActive(true);
                     changeString = 0;

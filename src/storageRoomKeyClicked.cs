@@ -45,7 +45,7 @@ public class storageRoomKeyClicked : MonoBehaviour
                 zoomObject.SetActive(true);
                 newText.gameObject.SetActive(true);
                 string[] data = languageChange.TextFile.text.Split(new char[] { '\n' });
-                newText.text = data[70].ToString();
+                newText.text = data[70];
                 textBG.SetActive(true);
                 StartCoroutine(task());
             }
@@ -57,7 +57,7 @@ public class storageRoomKeyClicked : MonoBehaviour
                 {
                     tapSound.Play();
                     string[] data = languageChange.TextFile.text.Split(new char[] { '\n' });
-                    newText.text = data[68].ToString();
+                    newText.text = data[68];
                     newText.gameObject.SetActive(true);
                     textBG.SetActive(true);
                     changeString = 1;
@@ -66,7 +66,7 @@ public class storageRoomKeyClicked : MonoBehaviour
                 {
                     tapSound.Play();
                     string[] data = languageChange.TextFile.text.Split(new char[] { '\n' });
-                    newText.text = data[69].ToString();
+                    newText.text = data[69];
                     newText.gameObject.SetActive(true);
                     textBG.SetActive(true);
                     changeString = 0;
