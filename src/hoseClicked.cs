@@ -83,31 +83,31 @@ public class hoseClicked : MonoBehaviour
         if (slot1.sprite == null)
         {
                 slot1.GetComponent<Image>().color = new Color(1, 1, 1, alpha);
-                slot1.sprite = Resources.Load("inventory_hose", typeof(Sprite)) as Sprite;
+                slot1.sprite = Resources.Load<Sprite>("inventory_hose");
                 slot1.tag = ("not_selected");
             }
         else if (slot2.sprite == null)
         {
                 slot2.GetComponent<Image>().color = new Color(1, 1, 1, alpha);
-                slot2.sprite = Resources.Load("inventory_hose", typeof(Sprite)) as Sprite;
+                slot2.sprite = Resources.Load<Sprite>("inventory_hose");
                 slot2.tag = ("not_selected");
             }
         else if (slot3.sprite == null)
         {
                 slot3.GetComponent<Image>().color = new Color(1, 1, 1, alpha);
-                slot3.sprite = Resources.Load("inventory_hose", typeof(Sprite)) as Sprite;
+                slot3.sprite = Resources.Load<Sprite>("inventory_hose");
                 slot3.tag = ("not_selected");
             }
         else if (slot4.sprite == null)
         {
                 slot4.GetComponent<Image>().color = new Color(1, 1, 1, alpha);
-                slot4.sprite = Resources.Load("inventory_hose", typeof(Sprite)) as Sprite;
+                slot4.sprite = Resources.Load<Sprite>("inventory_hose");
                 slot4.tag = ("not_selected");
             }
         else if (slot5.sprite == null)
         {
                 slot5.GetComponent<Image>().color = new Color(1, 1, 1, alpha);
-                slot5.sprite = Resources.Load("inventory_hose", typeof(Sprite)) as Sprite;
+                slot5.sprite = Resources.Load<Sprite>("inventory_hose");
                 slot5.tag = ("not_selected");
             }
 
