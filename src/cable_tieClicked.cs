@@ -39,8 +39,8 @@ public class cable_tieClicked : MonoBehaviour {
             // This clears the slot so later pickups can fill it, and retags it so it is counted
             // again.
             wirecutterImage.GetComponent<Image>().color = new Color(1f, 1f, 1f, 0f);
-            wirecutterImage.sprite = (null);
-            wirecutterImage.tag = ("not_selected");
+            wirecutterImage.sprite = null;
+            wirecutterImage.tag = "not_selected";
 
             // Room clicks are blocked for the whole animation and come back on in colOn.
             colOff();
