@@ -51,10 +51,10 @@ public class computerClicked : MonoBehaviour
             // The USB slot is emptied: its sprite is cleared, its alpha set to zero, and it is
             // retagged not_selected.
             GameObject usb = GameObject.FindWithTag("usb_selected");
-            Image tissueImage = usb.GetComponent<Image>();  
-            tissueImage.sprite = null;
-            tissueImage.color = new Color( 1f, 1f, 1f, 0f );
-            tissueImage.tag = "not_selected";
+            Image usbImage = usb.GetComponent<Image>();  
+            usbImage.sprite = null;
+            usbImage.color = new Color( 1f, 1f, 1f, 0f );
+            usbImage.tag = "not_selected";
 
             
             clickSound.Play();
