@@ -34,14 +34,14 @@ public class closetDoorPuzzle : MonoBehaviour {
             // are tagged "unclicked". Find sees only active objects.
             if (count == 7 && unclicked == 5) {
                 check = true;
-                GameObject[] uncolliders = GameObject.FindGameObjectsWithTag("clicked");
-                GameObject[] ucolliders = GameObject.FindGameObjectsWithTag("unclicked");
+                GameObject[] clickedColliders = GameObject.FindGameObjectsWithTag("clicked");
+                GameObject[] unclickedColliders = GameObject.FindGameObjectsWithTag("unclicked");
 
-                for (int i = 0; i < uncolliders.Length; i++) {
-                    uncolliders[i].GetComponent<BoxCollider2D>().enabled = false;
+                for (int i = 0; i < clickedColliders.Length; i++) {
+                    clickedColliders[i].GetComponent<BoxCollider2D>().enabled = false;
                 }
-                for (int i = 0; i < ucolliders.Length; i++) {
-                    ucolliders[i].GetComponent<BoxCollider2D>().enabled = false;
+                for (int i = 0; i < unclickedColliders.Length; i++) {
+                    unclickedColliders[i].GetComponent<BoxCollider2D>().enabled = false;
                 }
 
                 StartCoroutine(unlockedPadlock());
