@@ -1140,8 +1140,8 @@ public class hintScript : MonoBehaviour
         
         // The SpriteRenderer is cached here because the later restore goes through this reference.
         // The GameObject.Find before the restore only decides whether to restore at all.
-        var defaultMat = GameObject.Find(newString).GetComponent<SpriteRenderer>();
-        defaultMat.material = newMat;
+        var targetRenderer = GameObject.Find(newString).GetComponent<SpriteRenderer>();
+        targetRenderer.material = newMat;
         
 
         yield return new WaitForSeconds(3f);
@@ -1158,11 +1158,11 @@ public class hintScript : MonoBehaviour
        // in oldMat.
        newMat = oldMat;
 
-       // Restoring the material is skipped if the target was removed during the wait. defaultMat
-       // would still point at the destroyed renderer.
+       // Restoring the material is skipped if the target was removed during the wait.
+       // targetRenderer would still point at the destroyed renderer.
        if (GameObject.Find(newString))
        {
-           defaultMat.material = newMat;
+           targetRenderer.material = newMat;
        }
         
         oldMat = newMat;
@@ -1184,8 +1184,8 @@ public class hintScript : MonoBehaviour
         
         yield return new WaitForSeconds(1f);
         
-        var defaultMat = GameObject.Find(newString).GetComponent<SpriteRenderer>();
-        defaultMat.material = newMat;
+        var targetRenderer = GameObject.Find(newString).GetComponent<SpriteRenderer>();
+        targetRenderer.material = newMat;
 
         yield return new WaitForSeconds(3f);
         
@@ -1195,7 +1195,7 @@ public class hintScript : MonoBehaviour
 
         if (GameObject.Find(newString))
         {
-            defaultMat.material = newMat;
+            targetRenderer.material = newMat;
             // This slot assignment runs only when the target still exists. The unconditional
             // assignment a few lines down restores the slot either way.
             slotOK.material = newMat;
@@ -1222,8 +1222,8 @@ public class hintScript : MonoBehaviour
         
         yield return new WaitForSeconds(1f);
         
-        var defaultMat = GameObject.Find(newString).GetComponent<SpriteRenderer>();
-        defaultMat.material = newMat;
+        var targetRenderer = GameObject.Find(newString).GetComponent<SpriteRenderer>();
+        targetRenderer.material = newMat;
 
         yield return new WaitForSeconds(3f);
         
@@ -1233,7 +1233,7 @@ public class hintScript : MonoBehaviour
 
         if (GameObject.Find(newString))
         {
-            defaultMat.material = newMat;
+            targetRenderer.material = newMat;
             slotOK.material = newMat;
         }
         
@@ -1259,8 +1259,8 @@ public class hintScript : MonoBehaviour
         
         yield return new WaitForSeconds(1f);
         
-        var defaultMat = GameObject.Find(newString).GetComponent<SpriteRenderer>();
-        defaultMat.material = newMat;
+        var targetRenderer = GameObject.Find(newString).GetComponent<SpriteRenderer>();
+        targetRenderer.material = newMat;
 
         yield return new WaitForSeconds(3f);
         
@@ -1270,7 +1270,7 @@ public class hintScript : MonoBehaviour
 
         if (GameObject.Find(newString))
         {
-            defaultMat.material = newMat;
+            targetRenderer.material = newMat;
             slotOK.material = newMat;
         }
         
@@ -1332,8 +1332,8 @@ public class hintScript : MonoBehaviour
         
         yield return new WaitForSeconds(1f);
         
-        var defaultMat = GameObject.Find(newString).GetComponent<SpriteRenderer>();
-        defaultMat.material = newMat;
+        var targetRenderer = GameObject.Find(newString).GetComponent<SpriteRenderer>();
+        targetRenderer.material = newMat;
 
         yield return new WaitForSeconds(3f);
         
@@ -1348,7 +1348,7 @@ public class hintScript : MonoBehaviour
 
        if (GameObject.Find(newString))
        {
-           defaultMat.material = newMat;
+           targetRenderer.material = newMat;
        }
         
         oldMat = newMat;
@@ -1369,8 +1369,8 @@ public class hintScript : MonoBehaviour
         
         yield return new WaitForSeconds(1f);
         
-        var defaultMat = GameObject.Find(newString).GetComponent<SpriteRenderer>();
-        defaultMat.material = newMat;
+        var targetRenderer = GameObject.Find(newString).GetComponent<SpriteRenderer>();
+        targetRenderer.material = newMat;
 
         yield return new WaitForSeconds(3f);
         
@@ -1386,7 +1386,7 @@ public class hintScript : MonoBehaviour
 
         if (GameObject.Find(newString))
         {
-            defaultMat.material = newMat;
+            targetRenderer.material = newMat;
         }
         
         oldMat = newMat;
